@@ -1,0 +1,32 @@
+// Stand-in for Microsoft.WindowsAPICodePack.Dialogs, which no NuGet registry here serves. Only the
+// members that SourceSelector calls; the folder is picked with Windows Forms' FolderBrowserDialog.
+using System.Windows.Forms;
+
+namespace Microsoft.WindowsAPICodePack.Dialogs
+{
+    public enum CommonFileDialogResult
+    {
+        Ok,
+        Cancel
+    }
+
+    public class CommonOpenFileDialog
+    {
+        public bool IsFolderPicker { get; set; }
+
+        public string DefaultDirectory { get; set; }
+
+        public string FileName { get; private set; }
+
+        public CommonFileDialogResult ShowDialog()
+        {
+            using (var dialog = new FolderBrowserDialog { SelectedPath = DefaultDirectory })
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return CommonFileDialogResult.Cancel;
+                FileName = dialog.SelectedPath;
+                return CommonFileDialogResult.Ok;
+            }
+        }
+    }
+}
