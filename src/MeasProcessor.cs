@@ -780,8 +780,9 @@ namespace MeasConverterGui
             {
                 // ProcessRemovesDirectory is a semicolon-separated list of subfolders under
                 // inputDir. Each is deleted recursively before the engine runs. A failure here
-                // only warns, and processing continues.
-                string[] removeDirs = Program.ProcessRemovesDirectory.Split(';');
+                // only warns, and processing continues. Empty entries are skipped, as one would
+                // name inputDir itself.
+                string[] removeDirs = Program.ProcessRemovesDirectory.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                 
                 foreach (var removeDir in removeDirs)
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,17 @@ namespace MeasConverterGui.Tests
     {
         public MeasProcessor Form { get; private set; }
         public string Temp { get; private set; }
+
+        static FormDriver()
+        {
+            // The test host runs from the SDK's folder, where the engine's default path finds
+            // nothing: point core_path at the stand-in that the build puts beside this folder.
+            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove("core_path");
+            config.AppSettings.Settings.Add("core_path", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Core", "Krtek-Core.exe")));
+            config.Save();
+            ConfigurationManager.RefreshSection("appSettings");
+        }
 
         public static void Run(Action<FormDriver> body)
         {
@@ -47,7 +59,8 @@ namespace MeasConverterGui.Tests
             bool ended = thread.Join(TimeSpan.FromSeconds(60));
             Directory.Delete(driver.Temp, true);
             if (!ended)
-                throw new TimeoutException("The window did not finish within a minute.");
+                throw new TimeoutException("The window did not finish within a minute; open: " +
+                    string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)))));
             failure?.Throw();
         }
 
@@ -72,7 +85,16 @@ namespace MeasConverterGui.Tests
 
         public void Select(string selector, string path) => Get<SourceSelector>(selector).Source = path;
 
-        public void Click(string button) => Get<Button>(button).PerformClick();
+        /// <summary>Clicks the button, then lets the engine's last lines, which come from other threads, reach the window.</summary>
+        public void Click(string button)
+        {
+            Get<Button>(button).PerformClick();
+            for (int i = 0; i < 5; i++)
+            {
+                Thread.Sleep(60);
+                Application.DoEvents();
+            }
+        }
 
         public string Dir(params string[] parts)
         {
