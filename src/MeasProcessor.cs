@@ -885,9 +885,12 @@ namespace MeasConverterGui
                     }
                 }
 
-                // After exit or kill, this waits up to 5 seconds so the remaining redirected
-                // output can be delivered.
-                proc.WaitForExit(5000);
+                // After exit or kill, this waits up to 5 seconds for the redirected output to end,
+                // pumping messages so that its last lines, which reach the form through Invoke,
+                // can be delivered.
+                var outputEnded = System.Threading.Tasks.Task.Run(() => proc.WaitForExit());
+                for (int i = 0; i < 500 && !outputEnded.Wait(10); i++)
+                    Application.DoEvents();
             }
             catch (Exception ex)
             {

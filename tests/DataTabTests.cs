@@ -72,8 +72,8 @@ namespace MeasConverterGui.Tests
 
                 Assert.False(Directory.Exists(Path.Combine(folder, "Eval")));
                 Assert.True(File.Exists(Path.Combine(folder, "Signal_ln.dat")));
-                Assert.Contains("Processed 1 files, 5 bytes in " + folder, d.Log);
-                Assert.Contains(folder + " processed.", d.Log);
+                int engineLine = d.Log.IndexOf("Processed 1 files, 5 bytes in " + folder);
+                Assert.InRange(engineLine, 0, d.Log.IndexOf(folder + " processed."));
             });
         }
 

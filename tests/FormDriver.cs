@@ -85,16 +85,7 @@ namespace MeasConverterGui.Tests
 
         public void Select(string selector, string path) => Get<SourceSelector>(selector).Source = path;
 
-        /// <summary>Clicks the button, then lets the engine's last lines, which come from other threads, reach the window.</summary>
-        public void Click(string button)
-        {
-            Get<Button>(button).PerformClick();
-            for (int i = 0; i < 5; i++)
-            {
-                Thread.Sleep(60);
-                Application.DoEvents();
-            }
-        }
+        public void Click(string button) => Get<Button>(button).PerformClick();
 
         public string Dir(params string[] parts)
         {
