@@ -391,7 +391,7 @@ namespace MeasConverterGui
             // 
             this.buttonClearLog.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.buttonClearLog.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.buttonClearLog.Location = new System.Drawing.Point(-7002, -3014);
+            this.buttonClearLog.Location = new System.Drawing.Point(666, 347);
             this.buttonClearLog.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.buttonClearLog.Name = "buttonClearLog";
             this.buttonClearLog.Size = new System.Drawing.Size(120, 32);
