@@ -40,7 +40,7 @@ namespace MeasConverterGui.Tests
             Program.Log = LogManager.GetLogger(typeof(Program));
             Program.PathStorageTarget = Path.Combine(driver.Temp, "ui-storage.xml");
             Program.ProcessRemovesDirectory = "Eval";
-            PathStorage().Load();
+            Configuration.PathStorage.Instance.Load();
             ExceptionDispatchInfo failure = null;
             var thread = new Thread(() =>
             {
@@ -63,8 +63,6 @@ namespace MeasConverterGui.Tests
                     string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)))));
             failure?.Throw();
         }
-
-        static Configuration.PathStorage PathStorage() => Configuration.PathStorage.Instance;
 
         public static MeasProcessor Show()
         {
