@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,17 +19,6 @@ namespace MeasConverterGui.Tests
     {
         public MeasProcessor Form { get; private set; }
         public string Temp { get; private set; }
-
-        static FormDriver()
-        {
-            // The test host runs from the SDK's folder, where the engine's default path finds
-            // nothing: point core_path at the stand-in that the build puts beside this folder.
-            var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings.Remove("core_path");
-            config.AppSettings.Settings.Add("core_path", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "Core", "Krtek-Core.exe")));
-            config.Save();
-            ConfigurationManager.RefreshSection("appSettings");
-        }
 
         public static void Run(Action<FormDriver> body)
         {
