@@ -112,9 +112,9 @@ namespace MeasConverterGui.Tests
 
         static Button DialogButton(string text) =>
             Application.OpenForms.Cast<Form>().Where(f => !(f is MeasProcessor) && f.Visible)
-                .SelectMany(f => Buttons(f)).FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == text);
+                .SelectMany(All).OfType<Button>().FirstOrDefault(b => b.Visible && b.Text.Replace("&", "") == text);
 
-        static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(Buttons(c)));
+        public static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
     }
 }

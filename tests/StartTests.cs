@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MeasConverterGui.Configuration;
@@ -55,14 +54,11 @@ namespace MeasConverterGui.Tests
                     tabs.SelectedTab = page;
                     Application.DoEvents();
                 }
-                var texts = All(d.Form).Select(c => c.Text).ToList();
+                var texts = FormDriver.All(d.Form).Select(c => c.Text).ToList();
                 Assert.Contains("Run Import + Processing", texts);
                 Assert.DoesNotContain(texts, t => t.StartsWith("???:") || t.StartsWith("!!!:"));
             });
         }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         [Fact]
         public void PickedFolder_IsStoredAndComesBackOnANewWindow()
