@@ -241,6 +241,7 @@ namespace MeasConverterGui
             this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabControl.Size = new System.Drawing.Size(802, 413);
             this.tabControl.Controls.Add(this.tabPageData);
             this.tabControl.Controls.Add(this.tabPageBatch);
             this.tabControl.Controls.Add(this.tabPageLog);
@@ -251,7 +252,6 @@ namespace MeasConverterGui
             this.tabControl.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
-            this.tabControl.Size = new System.Drawing.Size(802, 413);
             this.tabControl.TabIndex = 0;
             this.tabControl.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControl_Selecting);
             // 

@@ -1,12 +1,29 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MeasConverterGui.Controls;
 using Xunit;
 
 namespace MeasConverterGui.Tests
 {
     public class DataTabTests
     {
+        [Fact]
+        public void Buttons_LieInsideTheirGroups()
+        {
+            FormDriver.Run(d =>
+            {
+                foreach (var (group, control) in new[] { ("groupImport", "buttonRunImport"), ("groupImport", "ssImportSource"), ("groupImport", "ssImportTarget"), ("groupProcess", "buttonRunProcess"), ("groupProcess", "ssProcessingSource") })
+                {
+                    var button = d.Get<Control>(control);
+                    if (button is SourceSelector selector)
+                        button = FormDriver.Get<Button>(selector, "btnSelectSource");
+                    var bounds = d.Get<GroupBox>(group).RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+                    Assert.True(d.Get<GroupBox>(group).ClientRectangle.Contains(bounds), control + " at " + bounds);
+                }
+            });
+        }
+
         [Fact]
         public void Import_ExtractsArchiveAndItsCompanion()
         {
