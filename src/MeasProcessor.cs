@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Threading;
@@ -91,6 +92,7 @@ namespace MeasConverterGui
         private void SetImportButtonState()
         {
             buttonRunImport.Enabled = (ssImportTarget.IsSourceSelected && ssImportSource.IsSourceSelected);
+            btnRunImportAndProcess.Enabled = chbImportAndProcess.Checked && buttonRunImport.Enabled;
         }
 
         private void buttonRunImport_Click(object sender, EventArgs e)
@@ -178,6 +180,7 @@ namespace MeasConverterGui
         /// </summary>
         private void buttonRunBoth_Click(object sender, EventArgs e)
         {
+            rewrite = 0;
             StartAction();
             try
             {
@@ -191,7 +194,7 @@ namespace MeasConverterGui
             }
             finally
             {
-                SetErrorConfirmationMode(true);
+                SetErrorConfirmationMode(false);
             }
             EndAction();
         }
@@ -731,7 +734,7 @@ namespace MeasConverterGui
         {
             string errorOutput = string.Empty;
             bool stopped = false;
-
+            cancelTask = false;
 
             UpdateProgress(progressBar, 0, 100);
             UpdateProgress(progressBarBatch, 0, 100);
@@ -780,9 +783,9 @@ namespace MeasConverterGui
             {
                 // ProcessRemovesDirectory is a semicolon-separated list of subfolders under
                 // inputDir. Each is deleted recursively before the engine runs. A failure here
-                // only warns, and processing continues. Empty entries are skipped, as one would
-                // name inputDir itself.
-                string[] removeDirs = Program.ProcessRemovesDirectory.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                // only warns, and processing continues. Empty and blank entries are skipped, as one
+                // would name inputDir itself.
+                string[] removeDirs = Program.ProcessRemovesDirectory.Split(';').Where(dir => !string.IsNullOrWhiteSpace(dir)).ToArray();
                 
                 foreach (var removeDir in removeDirs)
                 {
@@ -866,20 +869,27 @@ namespace MeasConverterGui
                     // marshal to the UI thread. No lines are lost by attaching them after Start,
                     // because reading begins only with BeginOutputReadLine.
                     proc.OutputDataReceived += (s, e) => ProcessStd(e.Data);
-                    proc.ErrorDataReceived += (s, e) => ProcessStd(e.Data, "Error: ");
+                    proc.ErrorDataReceived += (s, e) =>
+                    {
+                        ProcessStd(e.Data, "Error: ");
+                        if (!string.IsNullOrEmpty(e.Data))
+                            errorOutput += e.Data + " ";
+                    };
                     proc.BeginOutputReadLine();
                     proc.BeginErrorReadLine();
                 }
                 // Polling keeps the form responsive and checks for cancel every 100 ms. A cancel
-                // kills the engine and leaves the loop.
+                // kills the engine, unless it has ended meanwhile, and leaves the loop; it also
+                // stops the batch loops.
                 while (!proc.HasExited)
                 {
                     Application.DoEvents();
                     Thread.Sleep(100);
                     if (CheckCancelAction())
                     {
-                        proc.Kill();
-                        stopped = true;
+                        if (!proc.HasExited)
+                            proc.Kill();
+                        stopped = cancelTask = true;
                         Application.DoEvents();
                         break;
                     }
@@ -891,6 +901,8 @@ namespace MeasConverterGui
                 var outputEnded = System.Threading.Tasks.Task.Run(() => proc.WaitForExit());
                 for (int i = 0; i < 500 && !outputEnded.Wait(10); i++)
                     Application.DoEvents();
+                if (!stopped && proc.ExitCode != 0)
+                    errorOutput += "(exit code " + proc.ExitCode + ")";
             }
             catch (Exception ex)
             {
@@ -898,6 +910,10 @@ namespace MeasConverterGui
                 Program.Log.Error("Problem with processing: " + ex.Message);
                 HandleError(ErrorMode.Error, Program.Locales["5048"], ex.Message);
                 return false;
+            }
+            finally
+            {
+                proc.Dispose();
             }
 
             if (errorOutput != "")
@@ -943,7 +959,7 @@ namespace MeasConverterGui
                     var percentStr = line.Remove(line.Length - 1);
                     float percentFloat;
 
-                    if (float.TryParse(percentStr, out percentFloat))
+                    if (float.TryParse(percentStr, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out percentFloat))
                     {
                         UpdateProgress(progressBar, (int)percentFloat, 100);
                     }

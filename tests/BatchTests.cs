@@ -60,6 +60,32 @@ namespace MeasConverterGui.Tests
         }
 
         [Fact]
+        public void BatchProcess_CancelStopsTheBatch()
+        {
+            FormDriver.Run(d =>
+            {
+                string root = d.Dir("measurements");
+                foreach (var name in new[] { "Rec01", "Rec02", "Rec03" })
+                {
+                    d.Dir("measurements", name, "Eval");
+                    for (int i = 0; i < 20; i++)
+                        File.WriteAllText(Path.Combine(root, name, i + ".dat"), "1");
+                }
+                d.Tab("tabPageBatch");
+                d.Select("ssBatchTargetProcess", root);
+                d.When(() => d.Get<ProgressBar>("progressBar").Value > 0, () =>
+                {
+                    d.Answer("Yes");
+                    d.Get<ToolStripButton>("toolStripButtonCancel").PerformClick();
+                });
+                d.Click("btnRunBatchProcess");
+
+                Assert.Equal(2, Directory.GetDirectories(root, "Eval", SearchOption.AllDirectories).Length);
+                Assert.Single(d.Log.Split('\n'), line => line.StartsWith("Processing " + root));
+            });
+        }
+
+        [Fact]
         public void ClearLog_AsksBeforeEmptyingTheLog()
         {
             FormDriver.Run(d =>

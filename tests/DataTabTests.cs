@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MeasConverterGui.Controls;
 using Xunit;
@@ -120,6 +122,29 @@ namespace MeasConverterGui.Tests
                 d.Click("buttonRunProcess");
 
                 Assert.Contains("Error: Input folder not found: " + folder, d.Log);
+                Assert.Contains("Processing error: #__Input folder not found: " + folder, d.Log);
+                Assert.DoesNotContain(folder + " processed.", d.Log);
+            });
+        }
+
+        [Fact]
+        public void Processing_ReadsDotDecimalPercentagesWhateverTheCulture()
+        {
+            FormDriver.Run(d =>
+            {
+                // The engine's output is read with the machine's culture on Windows, and with that
+                // of the thread that starts the engine under Mono: here one with a decimal comma.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                string folder = d.Dir("Rec01");
+                for (int i = 0; i < 3; i++)
+                    File.WriteAllText(Path.Combine(folder, i + ".dat"), "1");
+                bool moved = false;
+                d.When(() => d.Get<ProgressBar>("progressBar").Value >= 33, () => moved = true);
+                d.Select("ssProcessingSource", folder);
+                d.Click("buttonRunProcess");
+
+                Assert.Contains(folder + " processed.", d.Log);
+                Assert.True(moved);
             });
         }
 
