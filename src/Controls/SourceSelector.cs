@@ -172,6 +172,7 @@ namespace MeasConverterGui.Controls
             {
                 selectedPath = dialogOpen.FileName;
             }
+            dialogOpen.Dispose();
 
             return selectedPath;
         }
@@ -183,12 +184,13 @@ namespace MeasConverterGui.Controls
             var dialog = new CommonOpenFileDialog();
             dialog.IsFolderPicker = true;
             // The folder picker starts in the current path.
-            dialog.DefaultDirectory = path;
+            dialog.InitialDirectory = path;
 
             if (dialog.ShowDialog() == CommonFileDialogResult.Ok)
             {
                 selectedPath = dialog.FileName;
             }
+            dialog.Dispose();
 
             return selectedPath;
         }
